@@ -198,15 +198,6 @@ namespace AC_PRO_MP
         string settingsFile; //name of settings file we opened or last saved
         string tripHistFile; //name of trip history file we opened or last saved
 
-        private System.ComponentModel.IContainer components;
-        private MenuStrip menuStrip1;
-        private ToolStripMenuItem deviceToolStripMenuItem;
-        private ToolStripMenuItem connectToolStripMenuItem;
-        private ToolStripMenuItem getSettingsToolStripMenuItem;
-        private ToolStripMenuItem applySettingsToolStripMenuItem;
-        private ToolStripMenuItem helpToolStripMenuItem;
-        private ToolStripMenuItem contextToolStripMenuItem;
-        private ToolStripMenuItem aboutToolStripMenuItem;
         private GroupBox grpBrkr;
         private GroupBox grpFreq;
         private RadioButton radBtnFreq50;
@@ -274,14 +265,6 @@ namespace AC_PRO_MP
         private ToolStripMenuItem viewStripMenuItem;
         private GroupBox groupBoxTripInfo;
         private GroupBox groupTripTallies;
-        private Label lblDTotalTripCount;
-        private Label lblDQTInstTripCount;
-        private Label lblDInstTripCount;
-        private Label lblDQTGFTripCount;
-        private Label lblDOvTempTripCount;
-        private Label lblDGFTripCount;
-        private Label lblDSTTripCount;
-        private Label lblDLTTripCount;
         private Label lblQTInstripCount;
         private Label lblInstripCount;
         private Label lblQTGFTripCount;
@@ -291,16 +274,7 @@ namespace AC_PRO_MP
         private Label lblSTTripCount;
         private Label lblLTTripCount;
         private GroupBox groupTripData;
-        private Label lblDTripDate;
         private Label lblDate;
-        private Label lblDGF;
-        private Label lblDNeutral;
-        private Label lblDPhaseC;
-        private Label lblDPhaseB;
-        private Label lblDPhaseA;
-        private Label lblDTripTime;
-        private Label lblDTripType;
-        private NumericUpDown numericUpDownTripNumber;
         private Label lblGroundFault;
         private Label lblNeutral;
         private Label lblPhaseC;
@@ -310,23 +284,18 @@ namespace AC_PRO_MP
         private Label lblTripType;
         private Label lblTripNumber;
         private ToolStripMenuItem tripsInfoToolStripMenuItem;
-        private ToolStripMenuItem upgradeFirmwareToolStripMenuItem;
         private StatusStrip statusStrip1;
-        private ToolStripStatusLabel toolStripStatusLabelConnected;
         private GroupBox grpComm;
         private Label lblDFrmHrdRev;
         private Label lblFirmHardRev;
         private Label lblSerialNumberSet;
         private Label lblSerialNumber;
-        private ToolStripStatusLabel toolStripStatusLabelSettingsChanged;
-        private ToolStripStatusLabel toolStripStatusLabelCommissioned;
         private ToolStripSeparator toolStripSeparator1;
         private ToolStripSeparator toolStripSeparator2;
         private ToolStripSeparator toolStripSeparator4;
         private ComboBox cBoxQTGFType;
         private Label lblQTGFType;
         private Timer timer2;
-        private HelpProvider helpProvider1;
         private ToolStrip toolStrip1;
         private ToolStripButton connectToolStripButton;
         private ToolStripButton getSettingsToolStripButton;
@@ -337,14 +306,10 @@ namespace AC_PRO_MP
         private ToolStripSeparator toolStripSeparator5;
         private ToolStripSeparator toolStripSeparator6;
         private Label labelPreventAutosizeFromGoingTooFar;
-        private Label lblDSluggishBrkrCount;
         private Label lblSluggishBrkrCount;
         private Label lblPhaseCBrkrClrTime;
         private Label lblPhaseBBrkrClrTime;
         private Label lblPhaseABrkrClrTime;
-        private Label lblDPhaseCBrkrClrTime;
-        private Label lblDPhaseBBrkrClrTime;
-        private Label lblDPhaseABrkrClrTime;
         private GroupBox grpType;
         private Label lblRatingPlug;
         private Label lblAmpsVRatingPlug;
@@ -356,35 +321,16 @@ namespace AC_PRO_MP
         private Label lblCTrating;
         private ComboBox cBoxSTRType;
         private Label lblSTRType;
-        private ToolStripMenuItem fileToolStripMenuItem;
-        private ToolStripMenuItem openSettingsToolStripMenuItem;
-        private ToolStripMenuItem saveSettingsToolStripMenuItem;
         private ToolStripSeparator toolStripSeparator7;
-        private ToolStripMenuItem exitToolStripMenuItem;
-        private ToolStripMenuItem saveSettingsAsToolStripMenuItem;
         private ToolStripButton toolStripButtonOpen;
         private ToolStripButton toolStripButtonSave;
         private ToolStripButton toolStripButtonSaveAs;
-        private OpenFileDialog openFileDialog1;
-        private SaveFileDialog saveFileDialog1;
-        private ToolStripStatusLabel toolStripStatusLabelFile;
-        private ToolStripMenuItem setDateAndTimeToolStripMenuItem;
         private ToolStripSeparator toolStripSeparator8;
-        private ToolStripMenuItem resetToFactoryDefaultsToolStripMenuItem;
-        private ToolStripMenuItem saveTripHistoryToolStripMenuItem;
-        private ToolStripMenuItem saveTripHistoryAsToolStripMenuItem;
         private ToolStripSeparator toolStripSeparator9;
         private CheckBox ckBxNeutralOL;
         private CheckBox ckBxFVNOL;
         private Label lblSTTTripCount;
         private Label lblNOLTripCount;
-        private Label lblDSTTTripCount;
-        private Label lblDNOLTripCount;
-
-        public frmMPAPP()
-        {
-            InitializeComponent();
-        }
 
         private void frmMPAPP_Load(object sender, EventArgs e)
         {
@@ -701,6 +647,43 @@ namespace AC_PRO_MP
             _logWriter.log(String.Format("Error ({0}): {1}", stackFrame.GetFileLineNumber(), msg));
 
             ShowMessageBox(String.Format("Error ({0}): {1}", stackFrame.GetFileLineNumber(), msg), "AC-PRO-MP");
+        }
+
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            timer2_Tick(sender, e);
+        }
+
+        /// <summary>
+        /// Notices a port that has been closed, for example by intfPortError, and shows the unit
+        /// as disconnected.
+        /// </summary>
+        private void timer2_Tick(object sender, EventArgs e)
+        {
+            if (!_commIntf.isOpen())
+            {
+                timer1.Enabled = false;
+                timer2.Enabled = false;
+                enableConnectMenu();
+                showConnectionStatus();
+            }
+        }
+
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void formClosing(object sender, FormClosingEventArgs e)
+        {
+            timer1.Enabled = false;
+            timer2.Enabled = false;
+
+            if (_commIntf.isOpen())
+            {
+                _commIntf.intfClose();
+                _logWriter.log(String.Format("Port {0} closed", _commIntf.getName()));
+            }
         }
 
         private void enableConnectMenu()
