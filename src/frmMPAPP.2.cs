@@ -7,6 +7,9 @@ namespace AC_PRO_MP
 {
     public partial class frmMPAPP : Form
     {
+        private delegate void SetVoidCallback();
+        private delegate void SetText2Deleg(string text1, string text2);
+
         private void showConnectionStatus()
         {
             // Posts the update to the UI thread and returns at once. The labels change later, when
@@ -42,6 +45,11 @@ namespace AC_PRO_MP
                 }
                 this.toolStripStatusLabelFile.Text = (this.settingsFile != null) ? this.settingsFile : "";
             }
+        }
+
+        private void controlValueChanged(object sender, EventArgs e)
+        {
+            indicateSettingsChanged(true);
         }
 
         private void indicateSettingsChanged(Boolean changed)
@@ -95,7 +103,7 @@ namespace AC_PRO_MP
                     // above minSupportedVersion. The two are compared as ordinal, case-insensitive
                     // strings, not as numbers. Below that revision, any PIN accepted with OK
                     // passes.
-                    if ((string.Compare(this.firmwareRevision, this.minSupportedVersion, StringComparison.OrdinalIgnoreCase) >= 0) && 
+                    if ((string.Compare(this.firmwareRevision, minSupportedVersion, StringComparison.OrdinalIgnoreCase) >= 0) && 
                         (string.Compare(this.serialNumber, frmPIN.getPIN(), StringComparison.OrdinalIgnoreCase) != 0))
                     {
                         MessageBox.Show("Serial numbers don’t match! Try again.", "AC-PRO-MP", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -857,6 +865,126 @@ namespace AC_PRO_MP
                 {
                     cBoxLTdelay.SelectedIndex = -1;
                 }
+            }
+            catch (Exception ex)
+            {
+                internalError(ex.Message);
+            }
+        }
+
+        private void populateGFpickup()
+        {
+            populateGFpickup(cBoxGFpickup);
+        }
+
+        private void populateQTGFpickup()
+        {
+            populateGFpickup(cBoxQTGFpickup);
+        }
+
+        private void populateGFpickup(ComboBox gfPickup)
+        {
+            try
+            {
+                gfPickup.Items.Clear();
+
+                // Types 3 and 5 take the CT rating's row of GFPU, types 4 and 6 (rating plug) the
+                // row of GFPUL, the same odd/even split as LTPU and LTPUL. A row ends at its first 0.
+                if ((cBoxSTRType.SelectedIndex >= 3) && (cBoxSTRType.SelectedIndex <= 6) && (cBoxCTrating.SelectedIndex >= 0))
+                {
+                    float[,] table = (cBoxSTRType.SelectedIndex % 2 == 1) ? GFPU : GFPUL;
+
+                    for (int i = 0; (i < table.GetLength(1)) && (table[cBoxCTrating.SelectedIndex, i] != 0); i++)
+                    {
+                        gfPickup.Items.Add(table[cBoxCTrating.SelectedIndex, i]);
+                    }
+                }
+
+                gfPickup.SelectedIndex = ((gfPickup.Enabled == true) && (gfPickup.Items.Count > 0)) ? (int)0 : -1;
+            }
+            catch (Exception ex)
+            {
+                internalError(ex.Message);
+            }
+        }
+
+        private void populateGFdelay()
+        {
+            try
+            {
+                cBoxGFdelay.Items.Clear();
+
+                for (int i = 0; i < STDelay.Count(); i++)
+                {
+                    cBoxGFdelay.Items.Add(STDelay[i]);
+                }
+
+                cBoxGFdelay.SelectedIndex = ((this.cBoxGFdelay.Enabled == true) && (this.cBoxGFdelay.Items.Count > 0)) ? (int)0 : -1;
+            }
+            catch (Exception ex)
+            {
+                internalError(ex.Message);
+            }
+        }
+
+        private void populateIC1pickup()
+        {
+            populateICpickup(cBoxIC1pickup, Ic1PU);
+        }
+
+        private void populateIC2pickup()
+        {
+            populateICpickup(cBoxIC2pickup, Ic2PU);
+        }
+
+        private void populateICpickup(ComboBox icPickup, float[] icPU)
+        {
+            try
+            {
+                icPickup.Items.Clear();
+
+                // The multipliers scale the selected LT pickup, as populateSTpickup scales STPU;
+                // with no LT pickup selected the list stays empty.
+                if ((cBoxLTpickup.SelectedIndex >= 0) && (cBoxLTpickup.SelectedIndex < listLTpickup.Count))
+                {
+                    for (int i = 0; i < icPU.Count(); i++)
+                    {
+                        icPickup.Items.Add(FltToUInt16(icPU[i] * listLTpickup[cBoxLTpickup.SelectedIndex], 4));
+                    }
+                }
+
+                icPickup.SelectedIndex = ((icPickup.Enabled == true) && (icPickup.Items.Count > 0)) ? (int)0 : -1;
+            }
+            catch (Exception ex)
+            {
+                internalError(ex.Message);
+            }
+        }
+
+        private void populateQTInstPickup()
+        {
+            try
+            {
+                // With no CT rating the previous quick trip list is left in place, as in
+                // populateInstPickup.
+                if (cBoxCTrating.SelectedIndex < 0)
+                {
+                    return;
+                }
+
+                cBoxQTinstpickup.Items.Clear();
+
+                // Multiples of the CT rating from minQT_IT1 up to maxQT_IT1, or up to the selected
+                // instantaneous pickup where that is lower; with Instantaneous OFF up to maxQT_IT2.
+                int ct = cBoxCTrating.SelectedIndex;
+                int top = (cBoxInstpickup.SelectedIndex < 0) ? maxQT_IT2[ct] : Math.Min(maxQT_IT1[ct], Convert.ToInt32(cBoxInstpickup.SelectedItem));
+
+                for (int pickup = minQT_IT1[ct]; pickup <= top; pickup += ctRating[ct])
+                {
+                    cBoxQTinstpickup.Items.Add(pickup);
+                }
+
+                cBoxQTinstpickup.SelectedIndex = ((cBoxQTinstpickup.Enabled == true) && (cBoxQTinstpickup.Items.Count > 0)) ? (int)0 : -1;
             }
             catch (Exception ex)
             {

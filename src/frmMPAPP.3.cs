@@ -9,16 +9,6 @@ namespace AC_PRO_MP
 {
     public partial class frmMPAPP : Form
     {
-        string firmwareRevision;
-        string serialNumber;
-        string settingsFile;
-        string tripHistFile;
-
-        msgTripHist tripHistory;
-
-        CommIntf _commIntf;
-        LogWriter _logWriter;
-        
         private void saveTripHistory()
         {
             try
@@ -125,6 +115,175 @@ namespace AC_PRO_MP
             }
 
 
+        }
+
+        /// <summary>
+        /// Writes a command and returns the unit's one-line answer. When expected is given, any
+        /// other answer throws with the expected one as message, as the date and time command
+        /// does.
+        /// </summary>
+        private string sendCommand(string command, string expected = null)
+        {
+            _commIntf.writeLine(command + "\r");
+            string answer = _commIntf.getInputLine(5000);
+            if ((expected != null) && (answer != expected))
+            {
+                throw new Exception(expected);
+            }
+            return answer;
+        }
+
+        private uint[] parseNumbers(string line)
+        {
+            return Array.ConvertAll(line.Split(' '), uint.Parse);
+        }
+
+        /// <summary>
+        /// Reads the settings, and with readTripHistory the trip history, in user settings mode
+        /// and shows them.
+        /// </summary>
+        private void getCurrentSettings(bool readTripHistory)
+        {
+            try
+            {
+                _logWriter.log(String.Format("Get Current Settings (Trip History {0})", readTripHistory));
+
+                sendCommand("ChangeUserSettings", "Are You Sure?");
+                sendCommand("YesIamSure", "Entering User Settings Mode");
+
+                uint[] values = parseNumbers(sendCommand("SendSettings"));
+                inSettings.strType = (byte)values[0];
+                inSettings.ctRating = (ushort)values[1];
+                inSettings.breakerType = (byte)values[2];
+                inSettings.virtualPlug = (ushort)values[3];
+                inSettings.frequency = (byte)values[4];
+                inSettings.longTimePickup = (ushort)values[5];
+                inSettings.longTimeDelay = (ushort)values[6];
+                // Units below minCompatibleVersion have no neutral overload.
+                inSettings.neutralOL = (string.Compare(firmwareRevision, minCompatibleVersion, StringComparison.OrdinalIgnoreCase) >= 0) ? (byte)values[7] : (byte)0;
+                inSettings.shortTimePickup = (ushort)values[8];
+                inSettings.shortTimeDelay = (ushort)values[9];
+                inSettings.shortTimeI2T = (byte)values[10];
+                inSettings.groundFaultType = (byte)values[11];
+                inSettings.groundFaultPickup = (ushort)values[12];
+                inSettings.groundFaultDelay = (ushort)values[13];
+                inSettings.groundFaultI2T = (byte)values[14];
+                inSettings.quickTripGroundFaultType = (byte)values[15];
+                inSettings.quickTripGroundFaultPickup = (ushort)values[16];
+                inSettings.quickTripInstantPickup = (ushort)values[17];
+                inSettings.instantPickup = (ushort)values[18];
+                inSettings.instantPickupEnabled = (byte)values[19];
+                inSettings.ic1Pickup = (ushort)values[20];
+                inSettings.ic1Enabled = (byte)values[21];
+                inSettings.ic2Pickup = (ushort)values[22];
+                inSettings.ic2Enabled = (byte)values[23];
+                inSettings.fvLongTime = (byte)values[24];
+                inSettings.fvShortTime = (byte)values[25];
+                inSettings.fvInstant = (byte)values[26];
+                inSettings.fvGroundFault = (byte)values[27];
+                inSettings.fvQuickTripInstant = (byte)values[28];
+                inSettings.fvQuickTripGroundFault = (byte)values[29];
+                inSettings.fvCTTemperature = (byte)values[30];
+                inSettings.fvNOL = (byte)values[31];
+                inSettings.fvSluggishBreaker = (byte)values[32];
+                inSettings.commissioned = (byte)values[33];
+
+                if (readTripHistory)
+                {
+                    // The tallies line, then one line per recorded trip, newest first.
+                    values = parseNumbers(sendCommand("SendTripHistory"));
+                    dataTripHist tripHist = new dataTripHist();
+                    tripHist.longTimeTrips = values[0];
+                    tripHist.shortTimeTrips = values[1];
+                    tripHist.groundFaultTrips = values[2];
+                    tripHist.qtGroundFaultTrips = values[3];
+                    tripHist.instantAnalogTrips = values[4];
+                    tripHist.qtInstantAnalogTrips = values[5];
+                    tripHist.instantDigitalTrips = values[6];
+                    tripHist.qtInstantDigitalTrips = values[7];
+                    tripHist.temperatureTrips = values[8];
+                    tripHist.safetTrips = values[9];
+                    tripHist.nolTrips = values[10];
+                    tripHist.sluggishBreaker = values[11];
+                    tripHist.sluggishBreakerAlarm = (byte)values[12];
+                    tripHist.numBuffers = (byte)values[13];
+
+                    for (int i = 0; i < tripHist.numBuffers; i++)
+                    {
+                        values = parseNumbers(_commIntf.getInputLine(5000));
+                        dataTripBuf trip = new dataTripBuf();
+                        trip.tripType = (byte)values[0];
+                        trip.year = (byte)values[1];
+                        trip.month = (byte)values[2];
+                        trip.day = (byte)values[3];
+                        trip.hour = (byte)values[4];
+                        trip.minute = (byte)values[5];
+                        trip.second = (byte)values[6];
+                        trip.phaseACurrent = values[7];
+                        trip.phaseBCurrent = values[8];
+                        trip.phaseCCurrent = values[9];
+                        trip.neutralCurrent = values[10];
+                        trip.groundFaultCurrent = values[11];
+                        trip.phaseABrkrClrTime = (ushort)values[12];
+                        trip.phaseBBrkrClrTime = (ushort)values[13];
+                        trip.phaseCBrkrClrTime = (ushort)values[14];
+                        tripHist.tripBuf[i] = trip;
+                    }
+                    tripHistory.tripHist = tripHist;
+                }
+
+                sendCommand("Exit", "OK, Leaving User Settings Mode!");
+
+                settingsAvailable = true;
+                displaySettings();
+                if (readTripHistory)
+                {
+                    displayTripData();
+                }
+                showConnectionStatus();
+            }
+            catch (Exception ex)
+            {
+                communicationError(ex.Message);
+            }
+        }
+
+        private void btnGetCurrentSettings_Click(object sender, EventArgs e)
+        {
+            getCurrentSettings(true);
+        }
+
+        /// <summary>
+        /// Sends the edited settings in the settings file's order; the unit keeps them and is
+        /// commissioned from then on. They are then read back and shown.
+        /// </summary>
+        private void btnSendSettings_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                _logWriter.log("Apply Settings");
+                collectSettings();
+
+                sendCommand("ChangeUserSettings", "Are You Sure?");
+                sendCommand("YesIamSure", "Entering User Settings Mode");
+                sendCommand("ReceiveSettings " + String.Join(" ", new object[] {
+                    outSettings.strType, outSettings.ctRating, outSettings.breakerType, outSettings.virtualPlug, outSettings.frequency,
+                    outSettings.longTimePickup, outSettings.longTimeDelay, outSettings.neutralOL, outSettings.shortTimePickup,
+                    outSettings.shortTimeDelay, outSettings.shortTimeI2T, outSettings.groundFaultType, outSettings.groundFaultPickup,
+                    outSettings.groundFaultDelay, outSettings.groundFaultI2T, outSettings.quickTripGroundFaultType,
+                    outSettings.quickTripGroundFaultPickup, outSettings.quickTripInstantPickup, outSettings.instantPickup,
+                    outSettings.instantPickupEnabled, outSettings.ic1Pickup, outSettings.ic1Enabled, outSettings.ic2Pickup,
+                    outSettings.ic2Enabled, outSettings.fvLongTime, outSettings.fvShortTime, outSettings.fvInstant,
+                    outSettings.fvGroundFault, outSettings.fvQuickTripInstant, outSettings.fvQuickTripGroundFault,
+                    outSettings.fvCTTemperature, outSettings.fvNOL, outSettings.fvSluggishBreaker }), "Settings Saved");
+                sendCommand("Exit", "OK, Leaving User Settings Mode!");
+
+                getCurrentSettings(false);
+            }
+            catch (Exception ex)
+            {
+                communicationError(ex.Message);
+            }
         }
 
         private void connectToolStripMenuItem_Click(object sender, EventArgs e)

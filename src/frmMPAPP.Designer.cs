@@ -91,6 +91,55 @@ namespace AC_PRO_MP
             _logWriter.log("Display Settings End");
         }
 
+        /// <summary>
+        /// The inverse of displaySettings: the controls into outSettings.
+        /// </summary>
+        private void collectSettings()
+        {
+            outSettings.strType = (byte)Math.Max(cBoxSTRType.SelectedIndex, 0);
+            outSettings.ctRating = selectedValue(cBoxCTrating);
+            outSettings.breakerType = (byte)Math.Max(cBoxBrkrType.SelectedIndex, 0);
+            outSettings.virtualPlug = selectedValue(cBoxRatingPlug);
+            outSettings.frequency = (byte)(radBtnFreq50.Checked ? 50 : 60);
+            outSettings.longTimePickup = selectedValue(cBoxLTpickup);
+            outSettings.longTimeDelay = selectedValue(cBoxLTdelay);
+            outSettings.neutralOL = (byte)((inSettings.neutralOL == 0) ? 0 : (ckBxNeutralOL.Checked ? 2 : 1));
+            outSettings.shortTimePickup = selectedValue(cBoxSTpickup);
+            outSettings.shortTimeDelay = selectedValue(cBoxSTdelay, 10);
+            outSettings.shortTimeI2T = Convert.ToByte(ckBxSTI2T.Checked);
+            outSettings.groundFaultType = (byte)Math.Max(cBoxGFType.SelectedIndex, 0);
+            outSettings.groundFaultPickup = selectedValue(cBoxGFpickup);
+            outSettings.groundFaultDelay = selectedValue(cBoxGFdelay, 10);
+            outSettings.groundFaultI2T = Convert.ToByte(ckBxGFI2T.Checked);
+            outSettings.quickTripGroundFaultType = (byte)Math.Max(Array.IndexOf(GF_TYPE, cBoxQTGFType.SelectedItem), 0);
+            outSettings.quickTripGroundFaultPickup = selectedValue(cBoxQTGFpickup);
+            outSettings.quickTripInstantPickup = selectedValue(cBoxQTinstpickup);
+            outSettings.instantPickup = selectedValue(cBoxInstpickup);
+            outSettings.instantPickupEnabled = Convert.ToByte(!ckBxInstOFF.Checked);
+            outSettings.ic1Pickup = selectedValue(cBoxIC1pickup);
+            outSettings.ic1Enabled = Convert.ToByte(!ckBxIC1.Checked);
+            outSettings.ic2Pickup = selectedValue(cBoxIC2pickup);
+            outSettings.ic2Enabled = Convert.ToByte(!ckBxIC2.Checked);
+            outSettings.fvLongTime = Convert.ToByte(ckBxFVLT.Checked);
+            outSettings.fvShortTime = Convert.ToByte(ckBxFVST.Checked);
+            outSettings.fvInstant = Convert.ToByte(ckBxFVI.Checked);
+            outSettings.fvGroundFault = Convert.ToByte(ckBxFVGF.Checked);
+            outSettings.fvQuickTripInstant = Convert.ToByte(ckBxQTI.Checked);
+            outSettings.fvQuickTripGroundFault = Convert.ToByte(ckBxFVQTGF.Checked);
+            outSettings.fvCTTemperature = Convert.ToByte(ckbxFVOT.Checked);
+            outSettings.fvNOL = Convert.ToByte(ckBxFVNOL.Checked);
+            outSettings.fvSluggishBreaker = Convert.ToByte(ckbxFVSB.Checked);
+        }
+
+        /// <summary>
+        /// The selected number of a list times scale (10 for the delays displaySettings divides
+        /// by 10), or 0 where nothing is selected.
+        /// </summary>
+        private ushort selectedValue(ComboBox list, double scale = 1)
+        {
+            return (list.SelectedIndex < 0) ? (ushort)0 : FltToUInt16(Convert.ToDouble(list.SelectedItem) * scale);
+        }
+
         private byte bcdToByte(byte bt)
         {
             return (byte)(((((bt >> 4) & 0xf) * 10) + (bt & 0xf)));
@@ -188,6 +237,22 @@ namespace AC_PRO_MP
             }
         }
         
+        private void numericUpDownTripNumber_ValueChanged(object sender, EventArgs e)
+        {
+            displayTripHistory(Convert.ToInt32(numericUpDownTripNumber.Maximum - numericUpDownTripNumber.Value));
+        }
+
+        private void tripsInfoToolStripMenuItem_CheckStateChanged(object sender, EventArgs e)
+        {
+            tripHistoryToolStripButton.Checked = tripsInfoToolStripMenuItem.Checked;
+            showTripData();
+        }
+
+        private void tripHistoryToolStripButton_Click(object sender, EventArgs e)
+        {
+            tripsInfoToolStripMenuItem.Checked = !tripsInfoToolStripMenuItem.Checked;
+        }
+
         private string getPhaseCurrentText(byte tripType, uint current, uint tripDisplayLimit)
         {
             if(current != UInt32.MaxValue)
