@@ -140,7 +140,7 @@ namespace AC_PRO_MP
 
         /// <summary>
         /// Reads the settings, and with readTripHistory the trip history, in user settings mode
-        /// and shows them.
+        /// and shows them; displaySettings also refreshes the status bar.
         /// </summary>
         private void getCurrentSettings(bool readTripHistory)
         {
@@ -240,7 +240,6 @@ namespace AC_PRO_MP
                 {
                     displayTripData();
                 }
-                showConnectionStatus();
             }
             catch (Exception ex)
             {
