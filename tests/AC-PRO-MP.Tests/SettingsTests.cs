@@ -59,6 +59,25 @@ namespace AC_PRO_MP.Tests
         }
 
         [Fact]
+        public void GetSettingsReportsTheReplyItExpectedFromAUnitThatIsElsewhere()
+        {
+            using (new StandInUnit(state: StandInUnit.State))
+            using (ProgramWindow window = new ProgramWindow())
+            {
+                CommIntf port = window.Get<CommIntf>("_commIntf");
+                port.writeLine("SpecialCommands\r"); // leaves the unit at its prompt
+                port.getInputLine(5000);
+                window.Get<deviceSettings>("inSettings").longTimePickup = 0;
+                window.Click("getSettingsToolStripMenuItem");
+
+                Assert.Single(window.Messages);
+                Assert.EndsWith("): Are You Sure?", window.Messages[0]);
+                Assert.StartsWith("Communication Error", window.Messages[0]);
+                Assert.Equal(0, window.Get<deviceSettings>("inSettings").longTimePickup);
+            }
+        }
+
+        [Fact]
         public void SettingsFileOpensAsSavedAndIsRefusedOnceAltered()
         {
             string file = Path.GetTempFileName();
