@@ -28,7 +28,7 @@ namespace AC_PRO_MP
 
         private bool settingsAvailable = false;
 
-        private string[] strType = new string[] { "STR18M", "STR28D", "STR28DP", "STR38S", "STR38SP", "STR58UP", "STR58UP" };
+        private string[] strType = new string[] { "STR18M", "STR28D", "STR28DP", "STR38S", "STR38SP", "STR58U", "STR58UP" };
 
         /// <summary>
         /// Each per-rating table below holds twenty entries, one per position here: the rows of
