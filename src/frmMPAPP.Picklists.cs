@@ -233,11 +233,11 @@ namespace AC_PRO_MP
 
                 // Assigning SelectedIndex can raise that combo's own handler. Resetting the rating
                 // plug, for instance, rebuilds the LT pickup list again.
-                this.cBoxRatingPlug.SelectedIndex = ((this.cBoxRatingPlug.Enabled == true) && (this.cBoxRatingPlug.Items.Count > 0)) ? (int)0 : -1;
-                this.cBoxBrkrType.SelectedIndex = ((this.cBoxBrkrType.Enabled == true) && (this.cBoxBrkrType.Items.Count > 0)) ? (int)0 : -1;
+                this.cBoxRatingPlug.SelectedIndex = ((this.cBoxRatingPlug.Enabled == true) && (this.cBoxRatingPlug.Items.Count > 0)) ? 0 : -1;
+                this.cBoxBrkrType.SelectedIndex = ((this.cBoxBrkrType.Enabled == true) && (this.cBoxBrkrType.Items.Count > 0)) ? 0 : -1;
 
-                this.cBoxLTpickup.SelectedIndex = ((this.cBoxLTpickup.Enabled == true) && (this.cBoxLTpickup.Items.Count > 0)) ? (int)0 : -1;
-                this.cBoxLTdelay.SelectedIndex = ((this.cBoxLTdelay.Enabled == true) && (this.cBoxLTdelay.Items.Count > 0)) ? (int)0 : -1;
+                this.cBoxLTpickup.SelectedIndex = ((this.cBoxLTpickup.Enabled == true) && (this.cBoxLTpickup.Items.Count > 0)) ? 0 : -1;
+                this.cBoxLTdelay.SelectedIndex = ((this.cBoxLTdelay.Enabled == true) && (this.cBoxLTdelay.Items.Count > 0)) ? 0 : -1;
 
                 // This reads the GF type indexes before they are reset below.
                 // cBoxGFType_SelectedIndexChanged applies the same rule again when the reset
@@ -245,29 +245,29 @@ namespace AC_PRO_MP
                 this.ckBxNeutralOL.Enabled = enCkBxNeutralOL[this.cBoxSTRType.SelectedIndex] && (this.cBoxGFType.SelectedIndex != 2) && (this.cBoxQTGFType.SelectedIndex != 2);
                 this.ckBxNeutralOL.Checked = (this.ckBxNeutralOL.Enabled == true) ? this.ckBxNeutralOL.Checked : false;
 
-                this.cBoxSTpickup.SelectedIndex = ((this.cBoxSTpickup.Enabled == true) && (this.cBoxSTpickup.Items.Count > 0)) ? (int)0 : -1;
-                this.cBoxSTdelay.SelectedIndex = ((this.cBoxSTdelay.Enabled == true) && (this.cBoxSTdelay.Items.Count > 0)) ? (int)0 : -1;
+                this.cBoxSTpickup.SelectedIndex = ((this.cBoxSTpickup.Enabled == true) && (this.cBoxSTpickup.Items.Count > 0)) ? 0 : -1;
+                this.cBoxSTdelay.SelectedIndex = ((this.cBoxSTdelay.Enabled == true) && (this.cBoxSTdelay.Items.Count > 0)) ? 0 : -1;
                 this.ckBxSTI2T.Checked = (this.ckBxSTI2T.Enabled == true) ? this.ckBxSTI2T.Checked : false;
 
-                this.cBoxGFType.SelectedIndex = ((this.cBoxGFType.Enabled == true) && (this.cBoxGFType.Items.Count > 0)) ? (int)0 : -1;
-                this.cBoxQTGFType.SelectedIndex = ((this.cBoxQTGFType.Enabled == true) && (this.cBoxQTGFType.Items.Count > 0)) ? (int)0 : -1;
+                this.cBoxGFType.SelectedIndex = ((this.cBoxGFType.Enabled == true) && (this.cBoxGFType.Items.Count > 0)) ? 0 : -1;
+                this.cBoxQTGFType.SelectedIndex = ((this.cBoxQTGFType.Enabled == true) && (this.cBoxQTGFType.Items.Count > 0)) ? 0 : -1;
 
-                this.cBoxIC1pickup.SelectedIndex = ((this.ckBxIC1.Checked == false) && (this.cBoxIC1pickup.Enabled == true) && (this.cBoxIC1pickup.Items.Count > 0)) ? (int)0 : -1;
-                this.cBoxIC2pickup.SelectedIndex = ((this.ckBxIC2.Checked == false) && (this.cBoxIC2pickup.Enabled == true) && (this.cBoxIC2pickup.Items.Count > 0)) ? (int)0 : -1;
+                this.cBoxIC1pickup.SelectedIndex = ((this.ckBxIC1.Checked == false) && (this.cBoxIC1pickup.Enabled == true) && (this.cBoxIC1pickup.Items.Count > 0)) ? 0 : -1;
+                this.cBoxIC2pickup.SelectedIndex = ((this.ckBxIC2.Checked == false) && (this.cBoxIC2pickup.Enabled == true) && (this.cBoxIC2pickup.Items.Count > 0)) ? 0 : -1;
 
                 // With the GF type reset to index 0 just above, GF pickup, delay and I2T stay off
                 // until the user picks another ground-fault type.
                 this.cBoxGFpickup.Enabled = (enCBoxGFType[this.cBoxSTRType.SelectedIndex] == true) && (this.cBoxGFType.SelectedIndex != 0);
-                this.cBoxGFpickup.SelectedIndex = ((this.cBoxGFpickup.Enabled == true) && (this.cBoxGFpickup.Items.Count > 0)) ? (int)0 : -1;
+                this.cBoxGFpickup.SelectedIndex = ((this.cBoxGFpickup.Enabled == true) && (this.cBoxGFpickup.Items.Count > 0)) ? 0 : -1;
          
                 this.cBoxGFdelay.Enabled = (enCBoxGFType[this.cBoxSTRType.SelectedIndex] == true) && (this.cBoxGFType.SelectedIndex != 0);
-                this.cBoxGFdelay.SelectedIndex = ((this.cBoxGFdelay.Enabled == true) && (this.cBoxGFdelay.Items.Count > 0)) ? (int)0 : -1;
+                this.cBoxGFdelay.SelectedIndex = ((this.cBoxGFdelay.Enabled == true) && (this.cBoxGFdelay.Items.Count > 0)) ? 0 : -1;
 
                 this.ckBxGFI2T.Enabled = (enCBoxI2Txx[this.cBoxSTRType.SelectedIndex] == true) && (this.cBoxGFType.SelectedIndex != 0);
                 this.ckBxGFI2T.Checked = (this.ckBxGFI2T.Enabled == true) ? this.ckBxGFI2T.Checked : false;
          
                 this.cBoxQTGFpickup.Enabled = (enCBoxGFType[this.cBoxSTRType.SelectedIndex] == true) && (this.cBoxQTGFType.SelectedIndex != 0);
-                this.cBoxQTGFpickup.SelectedIndex = ((this.cBoxQTGFpickup.Enabled == true) && (this.cBoxQTGFpickup.Items.Count > 0)) ? (int)0 : -1;
+                this.cBoxQTGFpickup.SelectedIndex = ((this.cBoxQTGFpickup.Enabled == true) && (this.cBoxQTGFpickup.Items.Count > 0)) ? 0 : -1;
 
                 this.ckBxFVGF.Enabled = enCBoxFVGF[this.cBoxSTRType.SelectedIndex] && (this.cBoxGFType.SelectedIndex != 0);
                 this.ckBxFVQTGF.Enabled = enCBoxFVQTGF[this.cBoxSTRType.SelectedIndex] && (this.cBoxQTGFType.SelectedIndex != 0);
@@ -470,7 +470,7 @@ namespace AC_PRO_MP
                 // Inst OFF checked disables the instantaneous pickup and clears its selection.
                 // Unchecking restores the first entry.
                 this.cBoxInstpickup.Enabled = !this.ckBxInstOFF.Checked;
-                this.cBoxInstpickup.SelectedIndex = (this.cBoxInstpickup.Enabled == true) ? (int)0 : -1;
+                this.cBoxInstpickup.SelectedIndex = (this.cBoxInstpickup.Enabled == true) ? 0 : -1;
 
                 this.ckBxFVI.Enabled = !this.ckBxInstOFF.Enabled || !this.ckBxInstOFF.Checked;
 
@@ -490,7 +490,7 @@ namespace AC_PRO_MP
                 _logWriter.log(string.Format("IC1 Changed: {0}", this.ckBxIC1.Checked));
 
                 this.cBoxIC1pickup.Enabled = this.ckBxIC1.Enabled && (this.ckBxIC1.Checked == false);
-                this.cBoxIC1pickup.SelectedIndex = (this.cBoxIC1pickup.Enabled == true) ? (int)0 : -1;
+                this.cBoxIC1pickup.SelectedIndex = (this.cBoxIC1pickup.Enabled == true) ? 0 : -1;
                 indicateSettingsChanged(true);
             }
             catch(Exception ex)
@@ -507,7 +507,7 @@ namespace AC_PRO_MP
                 _logWriter.log(string.Format("IC2 Changed: {0}", this.ckBxIC2.Checked));
 
                 this.cBoxIC2pickup.Enabled = this.ckBxIC2.Enabled && (this.ckBxIC2.Checked == false);
-                this.cBoxIC2pickup.SelectedIndex = (this.cBoxIC2pickup.Enabled == true) ? (int)0 : -1;
+                this.cBoxIC2pickup.SelectedIndex = (this.cBoxIC2pickup.Enabled == true) ? 0 : -1;
                 indicateSettingsChanged(true);
             }
             catch (Exception ex)
@@ -527,8 +527,8 @@ namespace AC_PRO_MP
                 this.cBoxGFdelay.Enabled = (this.cBoxGFType.Enabled == true) && (this.cBoxGFType.SelectedIndex != 0);
                 this.ckBxGFI2T.Enabled = (this.cBoxGFType.Enabled == true) && (this.cBoxGFType.SelectedIndex != 0);
 
-                this.cBoxGFpickup.SelectedIndex = ((this.cBoxGFpickup.Enabled == true) && (this.cBoxGFpickup.Items.Count > 0)) ? (int)0 : -1;
-                this.cBoxGFdelay.SelectedIndex = ((this.cBoxGFdelay.Enabled == true) && (this.cBoxGFdelay.Items.Count > 0)) ? (int)0 : -1;
+                this.cBoxGFpickup.SelectedIndex = ((this.cBoxGFpickup.Enabled == true) && (this.cBoxGFpickup.Items.Count > 0)) ? 0 : -1;
+                this.cBoxGFdelay.SelectedIndex = ((this.cBoxGFdelay.Enabled == true) && (this.cBoxGFdelay.Items.Count > 0)) ? 0 : -1;
                 this.ckBxGFI2T.Checked = (this.ckBxGFI2T.Enabled == true) ? this.ckBxGFI2T.Checked : false;
                 this.ckBxFVGF.Enabled = (this.cBoxGFType.Enabled == true) && (this.cBoxGFType.SelectedIndex != 0);
 
@@ -540,9 +540,9 @@ namespace AC_PRO_MP
                 // types when GF type is index 0, or only the one matching the selected GF type.
                 populateQuickTripGroundFault();
 
-                this.cBoxQTGFType.SelectedIndex = ((this.cBoxQTGFType.Enabled == true) && (this.cBoxQTGFType.Items.Count > 0)) ? (int)0 : -1;
+                this.cBoxQTGFType.SelectedIndex = ((this.cBoxQTGFType.Enabled == true) && (this.cBoxQTGFType.Items.Count > 0)) ? 0 : -1;
                 this.cBoxQTGFpickup.Enabled = (this.cBoxQTGFType.Enabled == true) && (this.cBoxQTGFType.SelectedIndex != 0);
-                this.cBoxQTGFpickup.SelectedIndex = ((this.cBoxQTGFpickup.Enabled == true) && (this.cBoxQTGFpickup.Items.Count > 0)) ? (int)0 : -1;
+                this.cBoxQTGFpickup.SelectedIndex = ((this.cBoxQTGFpickup.Enabled == true) && (this.cBoxQTGFpickup.Items.Count > 0)) ? 0 : -1;
                 indicateSettingsChanged(true);
             }
             catch (Exception ex)
@@ -560,7 +560,7 @@ namespace AC_PRO_MP
                 populateQTGFpickup();
 
                 this.cBoxQTGFpickup.Enabled = (this.cBoxQTGFType.SelectedIndex != 0);
-                this.cBoxQTGFpickup.SelectedIndex = ((this.cBoxQTGFpickup.Enabled == true) && (this.cBoxQTGFpickup.Items.Count > 0)) ? (int)0 : -1;
+                this.cBoxQTGFpickup.SelectedIndex = ((this.cBoxQTGFpickup.Enabled == true) && (this.cBoxQTGFpickup.Items.Count > 0)) ? 0 : -1;
                 this.ckBxFVQTGF.Enabled = (this.cBoxQTGFType.Enabled == true) && (this.cBoxQTGFType.SelectedIndex != 0);
 
                 // Neutral overload is unavailable when either ground-fault type is index 2 or when
@@ -662,7 +662,7 @@ namespace AC_PRO_MP
                         cBoxRatingPlug.Items.Add(virtualPlug[cBoxCTrating.SelectedIndex, i++]);
                     }
                 }
-                cBoxRatingPlug.SelectedIndex = ((cBoxRatingPlug.Enabled == true) && (cBoxRatingPlug.Items.Count > 0)) ? (int)0 : -1;
+                cBoxRatingPlug.SelectedIndex = ((cBoxRatingPlug.Enabled == true) && (cBoxRatingPlug.Items.Count > 0)) ? 0 : -1;
             }
             catch (Exception ex)
             {
@@ -740,7 +740,7 @@ namespace AC_PRO_MP
                 }
 
 
-                cBoxInstpickup.SelectedIndex = ((cBoxInstpickup.Enabled == true) && (cBoxInstpickup.Items.Count > 0)) ? (int)0 : -1;
+                cBoxInstpickup.SelectedIndex = ((cBoxInstpickup.Enabled == true) && (cBoxInstpickup.Items.Count > 0)) ? 0 : -1;
 
             }
             catch (Exception ex)
@@ -771,7 +771,7 @@ namespace AC_PRO_MP
                         }
                         // Items.Clear reset the selection to -1, so this assignment raises
                         // cBoxLTpickup_SelectedIndexChanged and rebuilds the dependent lists.
-                        cBoxLTpickup.SelectedIndex = (int)0;
+                        cBoxLTpickup.SelectedIndex = 0;
                     }
                 }
                 else if ((cBoxSTRType.SelectedIndex == 2) || (cBoxSTRType.SelectedIndex == 4) || (cBoxSTRType.SelectedIndex == 6))
@@ -783,7 +783,7 @@ namespace AC_PRO_MP
                             listLTpickup.Add(LTPUL[i] * virtualPlug[cBoxCTrating.SelectedIndex, cBoxRatingPlug.SelectedIndex]);
                             cBoxLTpickup.Items.Add(FltToUInt16(listLTpickup[i], 4));
                         }
-                        cBoxLTpickup.SelectedIndex = (int)0;
+                        cBoxLTpickup.SelectedIndex = 0;
                     }
                 }
                 else
@@ -811,7 +811,7 @@ namespace AC_PRO_MP
                     cBoxSTpickup.Items.Add(FltToUInt16(STPU[i] * listLTpickup[cBoxLTpickup.SelectedIndex], 4));
                 }
 
-                cBoxSTpickup.SelectedIndex = ((cBoxSTpickup.Enabled == true) && (cBoxSTpickup.Items.Count > 0)) ? (int)0 : -1;
+                cBoxSTpickup.SelectedIndex = ((cBoxSTpickup.Enabled == true) && (cBoxSTpickup.Items.Count > 0)) ? 0 : -1;
             }
             catch(Exception ex)
             {
@@ -832,7 +832,7 @@ namespace AC_PRO_MP
                     cBoxSTdelay.Items.Add(STDelay[i]);
                 }
 
-                cBoxSTdelay.SelectedIndex = ((this.cBoxSTdelay.Enabled == true) && (this.cBoxSTdelay.Items.Count > 0)) ? (int)0 : -1;
+                cBoxSTdelay.SelectedIndex = ((this.cBoxSTdelay.Enabled == true) && (this.cBoxSTdelay.Items.Count > 0)) ? 0 : -1;
             }
             catch (Exception ex)
             {
@@ -854,12 +854,12 @@ namespace AC_PRO_MP
                     {
                         cBoxLTdelay.Items.Add(LTDelay[i]);
                     }
-                        cBoxLTdelay.SelectedIndex = (int)0;
+                        cBoxLTdelay.SelectedIndex = 0;
                 }
                 else if(cBoxSTRType.SelectedIndex != 0)
                 {
                     cBoxLTdelay.Items.Add(120);
-                    cBoxLTdelay.SelectedIndex = (int)0;
+                    cBoxLTdelay.SelectedIndex = 0;
                 }
                 else
                 {
@@ -900,7 +900,7 @@ namespace AC_PRO_MP
                     }
                 }
 
-                gfPickup.SelectedIndex = ((gfPickup.Enabled == true) && (gfPickup.Items.Count > 0)) ? (int)0 : -1;
+                gfPickup.SelectedIndex = ((gfPickup.Enabled == true) && (gfPickup.Items.Count > 0)) ? 0 : -1;
             }
             catch (Exception ex)
             {
@@ -919,7 +919,7 @@ namespace AC_PRO_MP
                     cBoxGFdelay.Items.Add(STDelay[i]);
                 }
 
-                cBoxGFdelay.SelectedIndex = ((this.cBoxGFdelay.Enabled == true) && (this.cBoxGFdelay.Items.Count > 0)) ? (int)0 : -1;
+                cBoxGFdelay.SelectedIndex = ((this.cBoxGFdelay.Enabled == true) && (this.cBoxGFdelay.Items.Count > 0)) ? 0 : -1;
             }
             catch (Exception ex)
             {
@@ -953,7 +953,7 @@ namespace AC_PRO_MP
                     }
                 }
 
-                icPickup.SelectedIndex = ((icPickup.Enabled == true) && (icPickup.Items.Count > 0)) ? (int)0 : -1;
+                icPickup.SelectedIndex = ((icPickup.Enabled == true) && (icPickup.Items.Count > 0)) ? 0 : -1;
             }
             catch (Exception ex)
             {
@@ -984,7 +984,7 @@ namespace AC_PRO_MP
                     cBoxQTinstpickup.Items.Add(pickup);
                 }
 
-                cBoxQTinstpickup.SelectedIndex = ((cBoxQTinstpickup.Enabled == true) && (cBoxQTinstpickup.Items.Count > 0)) ? (int)0 : -1;
+                cBoxQTinstpickup.SelectedIndex = ((cBoxQTinstpickup.Enabled == true) && (cBoxQTinstpickup.Items.Count > 0)) ? 0 : -1;
             }
             catch (Exception ex)
             {
