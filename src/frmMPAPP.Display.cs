@@ -20,7 +20,7 @@ namespace AC_PRO_MP
                 _logWriter.log(string.Format("Display STR Type: {0}", strType));
                 radBtnFreq50.Checked = (inSettings.frequency == 50);
                 radBtnFreq60.Checked = (inSettings.frequency == 60);
-                grpFreq.Enabled = ((serialNumber == null) || serialNumber.Length <= 0 || !serialNumber.StartsWith("6"));
+                grpFreq.Enabled = ((serialNumber == null) || serialNumber.Length <= 0 || !serialNumber.StartsWith(unit60HzOnly));
                 cBoxCTrating.SelectedIndex = cBoxCTrating.FindStringExact(inSettings.ctRating.ToString());
                 _logWriter.log(string.Format("Display CT Rating: {0}", cBoxCTrating.SelectedItem));
                 cBoxBrkrType.SelectedIndex = (cBoxBrkrType.Enabled) ? inSettings.breakerType : -1;
