@@ -14,7 +14,7 @@ namespace AC_PRO_MP
             {
                 _logWriter.log("Display Settings Begin");
                 cBoxCTrating.SelectedIndex = -1;
-                int ratingPlugIndex;
+                int foundIndex;
                 int strType = inSettings.strType;
                 cBoxSTRType.SelectedIndex = strType;
                 _logWriter.log(string.Format("Display STR Type: {0}", strType));
@@ -25,14 +25,14 @@ namespace AC_PRO_MP
                 _logWriter.log(string.Format("Display CT Rating: {0}", cBoxCTrating.SelectedItem));
                 cBoxBrkrType.SelectedIndex = (cBoxBrkrType.Enabled) ? inSettings.breakerType : -1;
                 _logWriter.log(string.Format("Display Brkr Type: {0}", cBoxBrkrType.SelectedItem));
-                ratingPlugIndex = cBoxRatingPlug.FindStringExact(inSettings.virtualPlug.ToString());
-                cBoxRatingPlug.SelectedIndex = new int[] { -1, -1, ratingPlugIndex, -1, ratingPlugIndex, -1, ratingPlugIndex }[strType];
+                foundIndex = cBoxRatingPlug.FindStringExact(inSettings.virtualPlug.ToString());
+                cBoxRatingPlug.SelectedIndex = new int[] { -1, -1, foundIndex, -1, foundIndex, -1, foundIndex }[strType];
                 _logWriter.log(string.Format("Display Rating Plug: {0}", cBoxRatingPlug.SelectedItem));
-                ratingPlugIndex = cBoxLTpickup.FindStringExact(inSettings.longTimePickup.ToString());
-                cBoxLTpickup.SelectedIndex = new int[] { -1, ratingPlugIndex, ratingPlugIndex, ratingPlugIndex, ratingPlugIndex, ratingPlugIndex, ratingPlugIndex }[strType];
+                foundIndex = cBoxLTpickup.FindStringExact(inSettings.longTimePickup.ToString());
+                cBoxLTpickup.SelectedIndex = new int[] { -1, foundIndex, foundIndex, foundIndex, foundIndex, foundIndex, foundIndex }[strType];
                 _logWriter.log(string.Format("Display LT Pickup: {0}", cBoxLTpickup.SelectedItem));
-                ratingPlugIndex = cBoxLTdelay.FindStringExact(inSettings.longTimeDelay.ToString());
-                cBoxLTdelay.SelectedIndex = new int[] { -1, ratingPlugIndex, ratingPlugIndex, ratingPlugIndex, ratingPlugIndex, ratingPlugIndex, ratingPlugIndex }[strType];
+                foundIndex = cBoxLTdelay.FindStringExact(inSettings.longTimeDelay.ToString());
+                cBoxLTdelay.SelectedIndex = new int[] { -1, foundIndex, foundIndex, foundIndex, foundIndex, foundIndex, foundIndex }[strType];
                 _logWriter.log(string.Format("Display LT Delay: {0}", cBoxLTdelay.SelectedItem));
                 ckBxInstOFF.Enabled = (inSettings.breakerType == 1);
                 ckBxInstOFF.Checked = (ckBxInstOFF.Enabled && inSettings.instantPickupEnabled == 0);
@@ -42,14 +42,14 @@ namespace AC_PRO_MP
                 cBoxQTinstpickup.SelectedIndex = cBoxQTinstpickup.FindStringExact(inSettings.quickTripInstantPickup.ToString());
                 _logWriter.log(string.Format("Display QT Inst Pickup: {0}", cBoxQTinstpickup.SelectedItem));
                 ckBxSTI2T.Checked = inSettings.shortTimeI2T != 0;
-                ratingPlugIndex = cBoxSTpickup.FindStringExact(inSettings.shortTimePickup.ToString());
-                cBoxSTpickup.SelectedIndex = new int[] { -1, -1, -1, ratingPlugIndex, ratingPlugIndex, ratingPlugIndex, ratingPlugIndex }[strType];
+                foundIndex = cBoxSTpickup.FindStringExact(inSettings.shortTimePickup.ToString());
+                cBoxSTpickup.SelectedIndex = new int[] { -1, -1, -1, foundIndex, foundIndex, foundIndex, foundIndex }[strType];
                 _logWriter.log(string.Format("Display ST Pickup: {0}", cBoxSTpickup.SelectedItem));
-                ratingPlugIndex = cBoxSTdelay.FindStringExact((Convert.ToSingle(inSettings.shortTimeDelay) / 10f).ToString());
-                cBoxSTdelay.SelectedIndex = new int[] { -1, -1, -1, ratingPlugIndex, ratingPlugIndex, ratingPlugIndex, ratingPlugIndex }[strType];
+                foundIndex = cBoxSTdelay.FindStringExact((Convert.ToSingle(inSettings.shortTimeDelay) / 10f).ToString());
+                cBoxSTdelay.SelectedIndex = new int[] { -1, -1, -1, foundIndex, foundIndex, foundIndex, foundIndex }[strType];
                 _logWriter.log(string.Format("Display ST Delay: {0}", cBoxSTdelay.SelectedItem));
-                ratingPlugIndex = cBoxGFpickup.FindStringExact(inSettings.groundFaultPickup.ToString());
-                int[] gfPickupIndex = new int[] { -1, -1, -1, ratingPlugIndex, ratingPlugIndex, ratingPlugIndex, ratingPlugIndex };
+                foundIndex = cBoxGFpickup.FindStringExact(inSettings.groundFaultPickup.ToString());
+                int[] gfPickupIndex = new int[] { -1, -1, -1, foundIndex, foundIndex, foundIndex, foundIndex };
                 cBoxGFType.SelectedIndex = (cBoxGFType.Enabled && ((gfPickupIndex[strType] != -1) || (inSettings.groundFaultType == 0))) ? inSettings.groundFaultType : -1;
                 _logWriter.log(string.Format("Display GF Type: {0}", cBoxGFType.SelectedItem));
                 cBoxGFpickup.SelectedIndex = (cBoxGFpickup.Enabled) ? gfPickupIndex[strType] : -1;
@@ -57,11 +57,11 @@ namespace AC_PRO_MP
                 ckBxGFI2T.Checked = ((ckBxGFI2T.Enabled) && inSettings.groundFaultI2T != 0);
                 ckBxNeutralOL.Enabled = (inSettings.neutralOL != 0);
                 ckBxNeutralOL.Checked = (ckBxNeutralOL.Enabled) && (inSettings.neutralOL == 2);
-                ratingPlugIndex = cBoxGFdelay.FindStringExact((Convert.ToSingle(inSettings.groundFaultDelay) / 10f).ToString());
-                cBoxGFdelay.SelectedIndex = (cBoxGFdelay.Enabled) ? new int[] { -1, -1, -1, ratingPlugIndex, ratingPlugIndex, ratingPlugIndex, ratingPlugIndex }[strType] : -1;
+                foundIndex = cBoxGFdelay.FindStringExact((Convert.ToSingle(inSettings.groundFaultDelay) / 10f).ToString());
+                cBoxGFdelay.SelectedIndex = (cBoxGFdelay.Enabled) ? new int[] { -1, -1, -1, foundIndex, foundIndex, foundIndex, foundIndex }[strType] : -1;
                 _logWriter.log(string.Format("Display GF Delay: {0}", cBoxGFdelay.SelectedItem));
-                ratingPlugIndex = cBoxQTGFpickup.FindStringExact(inSettings.quickTripGroundFaultPickup.ToString());
-                int[] qtGfPickupIndex = new int[] { -1, -1, -1, ratingPlugIndex, ratingPlugIndex, ratingPlugIndex, ratingPlugIndex };
+                foundIndex = cBoxQTGFpickup.FindStringExact(inSettings.quickTripGroundFaultPickup.ToString());
+                int[] qtGfPickupIndex = new int[] { -1, -1, -1, foundIndex, foundIndex, foundIndex, foundIndex };
                 cBoxQTGFType.SelectedIndex = (cBoxQTGFType.Enabled && ((qtGfPickupIndex[strType] != -1) || (inSettings.quickTripGroundFaultType == 0))) ? cBoxQTGFType.FindStringExact(GF_TYPE[inSettings.quickTripGroundFaultType]) : -1;
                 _logWriter.log(string.Format("Display QT GF Type: {0}", cBoxQTGFType.SelectedItem));
                 cBoxQTGFpickup.SelectedIndex = cBoxQTGFpickup.Enabled ? qtGfPickupIndex[strType] : -1;
@@ -315,10 +315,10 @@ namespace AC_PRO_MP
 
         private uint getElementValue(System.Xml.Linq.XElement element, string name)
         {
-            System.Xml.Linq.XElement temp = element.Element(name);
+            System.Xml.Linq.XElement child = element.Element(name);
 
-            if (temp != null)
-                return (uint)temp;
+            if (child != null)
+                return (uint)child;
             else
                 showError(String.Format("No Parameter \"{0}\" in the Settings File", name));
 
@@ -343,17 +343,17 @@ namespace AC_PRO_MP
 
                 _logWriter.log(docRead.ToString().Replace("\r\n", string.Empty).Replace(" ", string.Empty));
 
-                System.Xml.Linq.XElement files = docRead.Element("AC-PRO-MP");
+                System.Xml.Linq.XElement root = docRead.Element("AC-PRO-MP");
 
-                if (files == null)
+                if (root == null)
                     throw new Exception(String.Format("Invalid Settings File \"{0}\"", settingsFile));
 
-                System.Xml.Linq.XElement settings = files.Element("Settings");
+                System.Xml.Linq.XElement settings = root.Element("Settings");
 
                 if (settings == null)
                     throw new Exception(String.Format("Invalid Settings File \"{0}\"", settingsFile));
 
-                System.Xml.Linq.XElement hash = files.Element("Hash");
+                System.Xml.Linq.XElement hash = root.Element("Hash");
 
                 if (hash == null)
                     throw new Exception(String.Format("Invalid Settings File \"{0}\"", settingsFile));
@@ -372,7 +372,7 @@ namespace AC_PRO_MP
                         throw new Exception("The Settings File Has Been Altered!");
                 }
 
-                string fileSerialNumber = files.Element("SerialNumber").Value;
+                string fileSerialNumber = root.Element("SerialNumber").Value;
 
                 if ((serialNumber != null) && (serialNumber.Length > 0) && (fileSerialNumber != null) && (fileSerialNumber.Length > 0) && (fileSerialNumber != serialNumber))
                 {
